@@ -31,13 +31,14 @@ namespace LinkManager.Tests
         };
 
         /// <summary>
-        /// The lines of every parameter (zero but for Lines), in ModelData's order.
+        /// The lines of every parameter (zero but for Lines), in ModelData's order (F0001 first).
         /// </summary>
         public static List<string> ParamLines()
         {
             List<string> lines = new List<string>();
             new ModelData().CreateSaveLines(ref lines);
-            return lines.Select(line => Lines.FirstOrDefault(l => line.StartsWith(l.Value.Substring(0, 6))).Value ?? line).ToList();
+            foreach (KeyValuePair<int, string> line in Lines) lines[line.Key - 1] = line.Value;
+            return lines;
         }
 
         /// <summary>

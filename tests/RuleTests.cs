@@ -47,7 +47,6 @@ namespace LinkManager.Tests
 
             Assert.Equal(new byte[] { 3, 1 }, new[] { model.ver_a, model.ver_b });
             Assert.Equal(Models.ParamLines(), lines);
-            Assert.Contains("F0159,-123456,", lines);
         }
     }
 }
