@@ -10,7 +10,7 @@ namespace LinkManager.Stubs
     public class Unit
     {
         // Version that the unit reports to 0xA7 (LM3 = 3.x.x).
-        public static readonly byte[] FirmVersion = { 3, 1, 0 };
+        static readonly byte[] FirmVersion = { 3, 1, 0 };
 
         // Widths of a log record's fields, in the order LogData.SetData reads them (24 bytes):
         // lap, lap time (min sec 1/100), rec time (min sec 1/20), st, th, rpm, volt,
@@ -124,7 +124,7 @@ namespace LinkManager.Stubs
                 case 0xD2:
                     logPos = 0;
                     int[] laps = Log.GroupBy(record => Utilities.ToUShort(record, 0))
-                        .Select(lap => lap.First()[2] * 6000 + lap.First()[3] * 100 + lap.First()[4]).ToArray();
+                        .Select(lap => lap.First()).Select(record => record[2] * 6000 + record[3] * 100 + record[4]).ToArray();
                     return Ack(new[] { laps.Sum(), laps.Min(), laps.Sum() / laps.Length }
                         .SelectMany(t => new[] { (byte)(t / 6000), (byte)(t / 100 % 60), (byte)(t % 100) }).ToArray());
                 case 0xD0:
