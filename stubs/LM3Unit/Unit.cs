@@ -16,7 +16,6 @@ namespace LinkManager.Stubs
         // lap, lap time (min sec 1/100), rec time (min sec 1/20), st, th, rpm, volt,
         // temp 1 and 2, temp unit 1 and 2, temp rate 1 and 2, temp offset 1 and 2.
         static readonly int[] RecordFields = { 2, 1, 1, 1, 1, 1, 1, 1, 1, 2, 2, 1, 1, 1, 1, 1, 1, 2, 2 };
-        const int RecordLength = 24;
 
         public readonly Dictionary<int, byte[]> Params = new Dictionary<int, byte[]>();
         public readonly List<byte[]> Log = new List<byte[]>();
@@ -41,7 +40,7 @@ namespace LinkManager.Stubs
             foreach (string line in File.ReadAllLines(logPath))
             {
                 string[] fields = line.Split((char[])null, StringSplitOptions.RemoveEmptyEntries);
-                byte[] record = new byte[RecordLength];
+                byte[] record = new byte[RecordFields.Sum()];
                 for (int i = 0, pos = 0; i < RecordFields.Length; pos += RecordFields[i], i++)
                 {
                     int value = int.Parse(fields[i]);
