@@ -22,7 +22,7 @@ namespace LinkManager.Stubs
 
         readonly string firmPath;
         readonly byte[] version = new byte[3];
-        readonly List<byte[]> blocks = new List<byte[]>();
+        byte[] block = new byte[FirmData.BLOCK_LENGTH];
         byte[] address = new byte[FirmData.ADDRESS_LENGTH];
         int logPos;
 
@@ -102,17 +102,21 @@ namespace LinkManager.Stubs
                     Array.Copy(data, version, version.Length);
                     return Ack(new byte[] { 3 }.Concat(FirmVersion).ToArray());
                 case 0xA2:
-                    blocks.Clear();
+                    File.WriteAllBytes(firmPath, version);
                     return Ack();
                 case 0xA3:
                     address = data.Take(FirmData.ADDRESS_LENGTH).ToArray();
                     return Ack();
                 case 0xA4:
-                    blocks.Add(address.Concat(data.Take(FirmData.BLOCK_LENGTH)).ToArray());
-                    File.WriteAllBytes(firmPath, version.Concat(blocks.SelectMany(block => block)).ToArray());
+                    Array.Copy(data, block, block.Length);
+                    using (FileStream file = new FileStream(firmPath, FileMode.Append))
+                    {
+                        file.Write(address, 0, address.Length);
+                        file.Write(block, 0, block.Length);
+                    }
                     return Ack();
                 case 0xA5:
-                    return Ack(blocks.Last().Skip(FirmData.ADDRESS_LENGTH).ToArray());
+                    return Ack(block);
                 case 0xB0:
                     byte[] value = Params[Utilities.ToUShort(data, 0)];
                     return Ack(new byte[] { data[0], data[1], (byte)value.Length }.Concat(value).ToArray());
