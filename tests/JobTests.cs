@@ -1,5 +1,6 @@
 using System;
 using System.ComponentModel;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -66,6 +67,12 @@ namespace LinkManager.Tests
 
                 Assert.Equal(Completed, Run(ModelSave(), line.Port, mdl));
                 Assert.Equal(Models.Write(Path.Combine(line.Dir, "expected.mdl"), "3.1"), File.ReadAllLines(mdl));
+
+                // a unit older than LM3: nothing is saved
+                unit.FirmVersion[0] = 2;
+                File.Delete(mdl);
+                Assert.Equal("The operation failed.\n(version mismatch)", Run(ModelSave(), line.Port, mdl));
+                Assert.False(File.Exists(mdl));
             }
         }
 
@@ -96,18 +103,29 @@ namespace LinkManager.Tests
                 unit.Params[0xF8] = new byte[] { (byte)'p', (byte)'s', (byte)'i' };
                 string csv = Path.Combine(line.Dir, "log.csv");
 
-                Assert.Equal(Completed, Run(new LogSaveForm(), line.Port, csv));
+                // on a PC whose regional setting writes decimals with a comma
+                CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+                Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+                try
+                {
+                    Assert.Equal(Completed, Run(new LogSaveForm(), line.Port, csv));
+                }
+                finally
+                {
+                    Thread.CurrentThread.CurrentCulture = culture;
+                }
                 Assert.Equal(new[]
                 {
-                    "TOTAL LAP,'01:37.05",
+                    "TOTAL LAP,'02:10.07",
                     "BEST LAP,'00:31.88",
-                    "AVERAGE LAP,'00:32.35",
+                    "AVERAGE LAP,'00:32.51",
                     "LAP,LAP TIME,REC TIME,ST(%),TH(%),RPM,VOLT(V),WATER(deg C),OIL(psi),",
                     "L000,'00:32.15,'00:05.20,10,85,12000,7.42,65.0,40.0",
                     ",,'00:20.50,-15,60,11000,7.38,66.0,41.0",
                     "L001,'00:31.88,'00:40.10,5,90,12200,7.35,67.0,42.0",
                     ",,'00:55.80,-30,40,10400,7.31,68.0,43.0",
                     "L002,'00:33.02,'01:12.40,0,100,12600,7.29,64.0,44.0",
+                    "L003,'00:33.02,'01:30.00,5,95,12400,7.26,70.0,45.0",     // a new lap as long as the last
                 }, File.ReadAllLines(csv));
             }
         }

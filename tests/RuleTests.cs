@@ -48,5 +48,21 @@ namespace LinkManager.Tests
             Assert.Equal(new byte[] { 3, 1 }, new[] { model.ver_a, model.ver_b });
             Assert.Equal(Models.ParamLines(), lines);
         }
+
+        [Fact]
+        public void HistoryParameter_WrittenToAModelFileAndReadBack_IsUnchanged()
+        {
+            BaseModel.HistoryParam saved = new BaseModel.HistoryParam(300, ParamType.EPERRDAT, 20, new[] { new EpErrDat(), new EpErrDat() });
+            BaseModel.HistoryParam read = new BaseModel.HistoryParam(300, ParamType.EPERRDAT, 20, new[] { new EpErrDat(), new EpErrDat() });
+            saved.SetParam(new byte[] { 3, 1, 0, 7, 2, 0, 0x78, 0x56, 0x34, 0x12, 2, 9, 1, 4, 1, 0, 1, 0, 0, 0 }, 20);
+            string path = Path.GetTempFileName();
+            File.WriteAllLines(path, new[] { "LM3 firmware Ver.,3.1,", "MODEL No.,1,", "", "Func No.,Parameter,", saved.GetSaveLine() });
+
+            ModelData model = new ModelData();
+            model.dictionary.Add(saved.func_no, read);
+            model.ReadModelData(path);
+
+            Assert.Equal(saved.GetSaveLine(), read.GetSaveLine());
+        }
     }
 }

@@ -121,6 +121,7 @@ namespace LinkManager
 						if ( firm_ver[0] < 3 )
                         {
                             e.Result += "\n(version mismatch)";
+                            return;
                         }
 
                         for (r_maxindex = 1; r_maxindex <= model_data.dictionary.Keys.Max(); r_maxindex++)

@@ -81,18 +81,18 @@ namespace LinkManager
                 {
                     return; ;
                 }
-                if (param_data[0].Length != 6)
+                if (param_data[0].Length < 7)
                 {
                     return;
                 }
                 for (int j = 0; j < func_param_len; j++)
                 {
-                    func_param[j].ver_a = byte.Parse(param_data[j][0]);
-                    func_param[j].ver_b = byte.Parse(param_data[j][1]);
-                    func_param[j].ver_c = byte.Parse(param_data[j][2]);
-                    func_param[j].num = byte.Parse(param_data[j][3]);
-                    func_param[j].capt = byte.Parse(param_data[j][4]);
-                    func_param[j].addr = uint.Parse(param_data[j][5]);
+                    func_param[j].ver_a = byte.Parse(param_data[j][1]);
+                    func_param[j].ver_b = byte.Parse(param_data[j][2]);
+                    func_param[j].ver_c = byte.Parse(param_data[j][3]);
+                    func_param[j].num = byte.Parse(param_data[j][4]);
+                    func_param[j].capt = byte.Parse(param_data[j][5]);
+                    func_param[j].addr = uint.Parse(param_data[j][6]);
                 }
             }
             public void GetParamBytes(byte[] bytes, int offset = 0)

@@ -9,8 +9,8 @@ namespace LinkManager.Stubs
 {
     public class Unit
     {
-        // Version that the unit reports to 0xA7 (LM3 = 3.x.x).
-        static readonly byte[] FirmVersion = { 3, 1, 0 };
+        // Version that the unit reports to 0xA7 (LM3 = 3.x.x); a test may set an older one.
+        public readonly byte[] FirmVersion = { 3, 1, 0 };
 
         // Widths of a log record's fields, in the order LogData.SetData reads them (24 bytes):
         // lap, lap time (min sec 1/100), rec time (min sec 1/20), st, th, rpm, volt,

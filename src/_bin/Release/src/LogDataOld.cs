@@ -2,6 +2,7 @@ using System;
 using System.Linq;
 using System.Text;
 using System.IO;
+using System.Globalization;
 
 namespace LinkManager
 {
@@ -128,28 +129,28 @@ namespace LinkManager
             {
                 work = (work + 5) / 10;
                 temp = work / 10d;
-                resultStr = temp.ToString("F1");
+                resultStr = temp.ToString("F1", CultureInfo.InvariantCulture);
             }
             else if (work <= -1000)
             {
                 work = (work - 5) / 10;
                 temp = work / 10d;
-                resultStr = temp.ToString("F1");
+                resultStr = temp.ToString("F1", CultureInfo.InvariantCulture);
             }
             else if (work >= 100)
             {
                 temp = work / 100d;
-                resultStr = temp.ToString("F2");
+                resultStr = temp.ToString("F2", CultureInfo.InvariantCulture);
             }
             else if (work <= -100)
             {
                 temp = work / 100d;
-                resultStr = temp.ToString("F2");
+                resultStr = temp.ToString("F2", CultureInfo.InvariantCulture);
             }
             else
             {
                 temp = work / 100d;
-                resultStr = temp.ToString("F2");
+                resultStr = temp.ToString("F2", CultureInfo.InvariantCulture);
             }
             return resultStr;
         }
@@ -251,7 +252,7 @@ namespace LinkManager
                         buf.AppendFormat("L{0:D3}", LapView);
                         LapView ++;
                     }
-                    if (!append || !LogWork[i].LapTime.SequenceEqual(OldLapTime))
+                    if (!append || !LogWork[i].Lap.Equals(OldLap) || !LogWork[i].LapTime.SequenceEqual(OldLapTime))
                     {
                         buf.AppendFormat(",'{0:D2}:{1:D2}.{2:D2}", LogWork[i].LapTime[0], LogWork[i].LapTime[1], LogWork[i].LapTime[2]);
                     }
@@ -264,7 +265,7 @@ namespace LinkManager
                     buf.Append(",").Append(LogWork[i].St);
                     buf.Append(",").Append(LogWork[i].Th);
                     buf.Append(",").Append(LogWork[i].Rpm * 2);
-                    buf.Append(",").Append(LogWork[i].Volt / 100d);
+                    buf.Append(",").Append((LogWork[i].Volt / 100d).ToString(CultureInfo.InvariantCulture));
                     for (int j = 0; j < 2; j++)
                     {
                         string result;
