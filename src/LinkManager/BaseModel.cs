@@ -111,27 +111,27 @@ namespace LinkManager
         }
         //汎用
         //変数の型
-        public class ModelParam<Type> : BaseParam
+        public class ModelParam<T> : BaseParam
         {
             public dynamic func_param;      //要素数はfunc_param_lenか行列
-            public ModelParam(ushort no, ParamType type, ushort size, Type param) : base(no, type, size)
+            public ModelParam(ushort no, ParamType type, ushort size, T param) : base(no, type, size)
             {
                 func_param = param;
                 func_param_len = 1;
             }
-            public ModelParam(ushort no, ParamType type, ushort size, Type[] param) : base(no, type, size)
+            public ModelParam(ushort no, ParamType type, ushort size, T[] param) : base(no, type, size)
             {
-                func_param = new Type[param.Length];
+                func_param = new T[param.Length];
                 for (int i = 0; i < param.Length; i++)
                 {
                     func_param[i] = param[i];
                 }
                 func_param_len = (ushort)param.Length;
             }
-            public ModelParam(ushort no, ParamType type, ushort size, Type[,] param, ushort param_arr_len) : base(no, type, size)
+            public ModelParam(ushort no, ParamType type, ushort size, T[,] param, ushort param_arr_len) : base(no, type, size)
             {
                 int param_len = param.Length / param_arr_len;
-                func_param = new Type[param_len, param_arr_len];
+                func_param = new T[param_len, param_arr_len];
                 for (int i = 0; i < param_len; i++)
                 {
                     for (int j = 0; j < param_arr_len; j++)
@@ -173,28 +173,28 @@ namespace LinkManager
 
             public void SetParam(object param)
             {
-                if (func_param.GetType() == typeof(Type))
+                if (func_param.GetType() == typeof(T))
                 {
-                    func_param = (Type)param;
+                    func_param = (T)param;
                     return;
 
                 }
-                if (func_param.GetType() == typeof(Type[]))
+                if (func_param.GetType() == typeof(T[]))
                 {
-                    for (int i = 0; i < ((Type[])param).Length; i++)
+                    for (int i = 0; i < ((T[])param).Length; i++)
                     {
-                        func_param[i] = ((Type[])param)[i];
+                        func_param[i] = ((T[])param)[i];
                     }
                     return;
 
                 }
-                if (func_param.GetType() == typeof(Type[,]))
+                if (func_param.GetType() == typeof(T[,]))
                 {
-                    for (int i = 0, i_len = ((Type[,])param).GetLength(0); i < i_len; i++)
+                    for (int i = 0, i_len = ((T[,])param).GetLength(0); i < i_len; i++)
                     {
                         for (int j = 0; j < func_param_len; j++)
                         {
-                            func_param[i, j] = ((Type[,])param)[i, j];
+                            func_param[i, j] = ((T[,])param)[i, j];
                         }
                     }
                 }
@@ -208,7 +208,7 @@ namespace LinkManager
                     return;
                 }
 
-                if (func_param.GetType() == typeof(Type))
+                if (func_param.GetType() == typeof(T))
                 {
                     switch (func_type)
                     {
@@ -239,7 +239,7 @@ namespace LinkManager
                     return;
 
                 }
-                if (func_param.GetType() == typeof(Type[]))
+                if (func_param.GetType() == typeof(T[]))
                 {
                     for (int i = 0; i < func_param_len; i++)
                     {
@@ -273,7 +273,7 @@ namespace LinkManager
                     return;
 
                 }
-                if (func_param.GetType() == typeof(Type[,]))
+                if (func_param.GetType() == typeof(T[,]))
                 {
                     for (int i = 0; i < func_size / typeSize / func_param_len; i++)
                     {
@@ -336,7 +336,7 @@ namespace LinkManager
             }
             public void SetParam(ParamType type, List<string[]> param_data)
             {
-                if (func_param.GetType() == typeof(Type))
+                if (func_param.GetType() == typeof(T))
                 {
                     switch (type)
                     {
@@ -366,7 +366,7 @@ namespace LinkManager
                     }
                     return;
                 }
-                if (func_param.GetType() == typeof(Type[]))
+                if (func_param.GetType() == typeof(T[]))
                 {
                     if (type == ParamType.CHAR)
                     {
@@ -375,7 +375,7 @@ namespace LinkManager
                         tmp.CopyTo(func_param, 0);
                         return;
                     }
-                    for (int i = 0; i < ((Type[])func_param).Length; i++)
+                    for (int i = 0; i < ((T[])func_param).Length; i++)
                     {
                         switch (type)
                         {
@@ -404,9 +404,9 @@ namespace LinkManager
                     return;
 
                 }
-                if (func_param.GetType() == typeof(Type[,]))
+                if (func_param.GetType() == typeof(T[,]))
                 {
-                    for (int i = 0, i_len = ((Type[,])func_param).GetLength(0); i < i_len; i++)
+                    for (int i = 0, i_len = ((T[,])func_param).GetLength(0); i < i_len; i++)
                     {
                         if (type == ParamType.CHAR)
                         {
