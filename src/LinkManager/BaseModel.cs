@@ -79,7 +79,7 @@ namespace LinkManager
             {
                 if (param_data.Count != func_param_len)
                 {
-                    return; ;
+                    return;
                 }
                 if (param_data[0].Length < 7)
                 {

@@ -23,9 +23,9 @@ namespace LinkManager
         {
             byte[] bytes = new byte[3];
 
-            Utilities.SetBytes((byte)min, bytes, 0);
-            Utilities.SetBytes((byte)sec, bytes, 1);
-            Utilities.SetBytes((byte)sec100, bytes, 2);
+            Utilities.SetBytes(min, bytes, 0);
+            Utilities.SetBytes(sec, bytes, 1);
+            Utilities.SetBytes(sec100, bytes, 2);
 
             return bytes;
         }
@@ -58,13 +58,13 @@ namespace LinkManager
         {
             byte[] bytes = new byte[10];
 
-            Utilities.SetBytes((byte)ver_a, bytes, 0);
-            Utilities.SetBytes((byte)ver_b, bytes, 1);
-            Utilities.SetBytes((byte)ver_c, bytes, 2);
-            Utilities.SetBytes((byte)num, bytes, 3);
-            Utilities.SetBytes((byte)capt, bytes, 4);
+            Utilities.SetBytes(ver_a, bytes, 0);
+            Utilities.SetBytes(ver_b, bytes, 1);
+            Utilities.SetBytes(ver_c, bytes, 2);
+            Utilities.SetBytes(num, bytes, 3);
+            Utilities.SetBytes(capt, bytes, 4);
             Utilities.SetBytes((byte)0, bytes, 5);
-            Utilities.SetBytes((UInt32)addr, bytes, 6);
+            Utilities.SetBytes(addr, bytes, 6);
 
             return bytes;
         }

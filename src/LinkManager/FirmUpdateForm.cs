@@ -156,7 +156,7 @@ namespace LinkManager
                 {
                     SendCommand(response, 0xA2);
 
-                    for (int j = 0; j < (int)firm_data.Records.Count; j++)
+                    for (int j = 0; j < firm_data.Records.Count; j++)
                     {
                         SendCommand(response, 0xA3, firm_data.Records[j].Address, 4);
 

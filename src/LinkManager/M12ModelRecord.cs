@@ -321,7 +321,7 @@ namespace LinkManager
         void AddFunction(Object func)
         {
             this.list.Add(func);
-            this.dictionary.Add( (int)(((BaseParam)func).func_no), (BaseParam)func);
+            this.dictionary.Add( ((BaseParam)func).func_no, (BaseParam)func);
         }
 
         public void ResetFunctionRegister()

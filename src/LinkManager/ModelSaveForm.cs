@@ -134,7 +134,7 @@ namespace LinkManager
                                 SendCommand(data, 0xB0, sendpara, (ushort)sendpara.Length);
                                 // 機能番号が一致すれば値を格納
                                 if (rec.func_no.Equals(Utilities.ToUShort(data.Data, 1)))
-                                    SetBytesToFunc(ref rec, data.Data, data.DataLength - (ushort)4, 4);
+                                    SetBytesToFunc(ref rec, data.Data, data.DataLength - 4, 4);
 
                                 worker.ReportProgress((1 + r_maxindex) * 100 / (model_data.dictionary.Keys.Max() + 1));
 
