@@ -247,31 +247,31 @@ namespace LinkManager
             // 1st command receive
             for (int i=0; i<  100; i++)
             {
-                if (serialPort1.BytesToRead >= 4) break;
+                if (serialPort1.BytesToRead >= FrameData.HEADER_LENGTH) break;
                 Thread.Sleep(10);
             }
 
             for (int i = 0; i < 3; i++)
             {
-                recvlen += serialPort1.Read(response.Frame, recvlen, 4 - recvlen);
+                recvlen += serialPort1.Read(response.Frame, recvlen, FrameData.HEADER_LENGTH - recvlen);
 
-                if (recvlen >= 4) break;
+                if (recvlen >= FrameData.HEADER_LENGTH) break;
 
                 Console.WriteLine(".");
                 Thread.Sleep(10);
             }
-            if (recvlen < 4)
+            if (recvlen < FrameData.HEADER_LENGTH)
             {
                 response.err_message = "Timeout\nPlease Retry.";
                 return false;
             }
 
             // decode command.
-            FrameData.Decode(response.Frame, 0, 4);
+            FrameData.Decode(response.Frame, 0, FrameData.HEADER_LENGTH);
             length = Utilities.ToUShort(response.Frame, 2);
 
             // length check
-            if (length >= 1024)
+            if (length >= FrameData.DATA_LENGTH)
             {
                 Console.Write("Size overflow:");
                 Console.WriteLine(length);
@@ -308,9 +308,9 @@ namespace LinkManager
             FrameData.Decode(response.Data, 0, length);
 
             //copy to frame
-            response.FrameLength = 4 + length;
+            response.FrameLength = FrameData.HEADER_LENGTH + length;
             response.DataLength = length - 2;   // except recv sum-code
-            Array.Copy(response.Data, 0, response.Frame, 4, length);
+            Array.Copy(response.Data, 0, response.Frame, FrameData.HEADER_LENGTH, length);
 
             return response.CheckResponseFrame(id);
         }

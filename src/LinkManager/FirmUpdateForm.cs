@@ -108,7 +108,7 @@ namespace LinkManager
             e.Result = "The operation failed.";
 
             FrameData response;
-            ushort buffSize = 256;
+            ushort buffSize = FirmData.BLOCK_LENGTH;
 
             try
             {
@@ -158,7 +158,7 @@ namespace LinkManager
 
                     for (int j = 0; j < firm_data.Records.Count; j++)
                     {
-                        SendCommand(response, 0xA3, firm_data.Records[j].Address, 4);
+                        SendCommand(response, 0xA3, firm_data.Records[j].Address, FirmData.ADDRESS_LENGTH);
 
                         // last data skips receive.
                         if (j == firm_data.Records.Count - 1)

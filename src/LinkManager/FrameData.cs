@@ -98,7 +98,7 @@ namespace LinkManager
                 err_message = "CMD:" + id.ToString("X") + " Command Error.";
                 return false;
             }
-            if (Frame[4] == FrameData.NAK)
+            if (Frame[HEADER_LENGTH] == FrameData.NAK)
             {
                 if(id == 0xA2 || id == 0xA5)
                 {
@@ -110,7 +110,7 @@ namespace LinkManager
                 }
                 return false;
             }
-            if (Frame[4] != FrameData.ACK)
+            if (Frame[HEADER_LENGTH] != FrameData.ACK)
             {
                 err_message = "CMD:" + id.ToString("X") + " Unknown Data!!";
                 return false;

@@ -83,7 +83,7 @@ namespace LinkManager
 					return;
 				}
 				for ( UInt16 i = 0x01; i <= model_data.dictionary.Keys.Max(); i++ ) {
-					if ( 0xC4 == i ) {
+					if ( M12ModelRecord.MODEL_NO == i ) {
 						// Invalid Function No.
 						continue;
 					}

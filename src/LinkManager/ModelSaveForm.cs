@@ -282,7 +282,7 @@ namespace LinkManager
 
             // 容器種別No.
             BaseModel.BaseParam temp;
-            model_data.dictionary.TryGetValue(0xC4, out temp);
+            model_data.dictionary.TryGetValue(M12ModelRecord.MODEL_NO, out temp);
             BaseModel.ModelParam<byte> modeltemp = (BaseModel.ModelParam<byte>)temp;
             string data_string = "";
 
