@@ -94,11 +94,7 @@ namespace LinkManager
         }
         int ConvertFahrenheit(byte cel)
         {
-            int fah = 0;
-
-            fah = (cel * 9 / 5) + 32;
-
-            return fah;
+            return (cel * 9 / 5) + 32;
         }
 
         string ConvertTemp(int data, byte rate, short offset)

@@ -284,9 +284,7 @@ namespace LinkManager
             BaseModel.BaseParam temp;
             model_data.dictionary.TryGetValue(M12ModelRecord.MODEL_NO, out temp);
             BaseModel.ModelParam<byte> modeltemp = (BaseModel.ModelParam<byte>)temp;
-            string data_string = "";
-
-            data_string = data_string + "LM3 firmware Ver." + "," + Convert.ToString(firm_ver[0]) + "." + Convert.ToString(firm_ver[1]) + ",\r\n";
+            string data_string = "LM3 firmware Ver." + "," + Convert.ToString(firm_ver[0]) + "." + Convert.ToString(firm_ver[1]) + ",\r\n";
             data_string += "MODEL No." + "," + Convert.ToString(modeltemp.func_param + 1) + ",\r\n";
             sw.WriteLine(data_string);
 
