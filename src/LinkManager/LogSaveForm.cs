@@ -103,7 +103,7 @@ namespace LinkManager
             e.Result = Message.MSG_003;         // "The operation failed."
             FrameData data;
             LogData   logdata;
-            bool first = false;
+            bool append = false;
             byte[] reqlog = new byte[2];
 
             try
@@ -154,8 +154,8 @@ namespace LinkManager
                     {
                         logdata.SetData(data.Data,1);
                         // ファイルに保存
-                        logdata.SaveLogData(label1.Text, first);
-                        first = true;
+                        logdata.SaveLogData(label1.Text, append);
+                        append = true;
                         worker.ReportProgress(1);
                     }
                 }

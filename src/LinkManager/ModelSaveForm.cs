@@ -106,7 +106,7 @@ namespace LinkManager
                 for (int i = 0; i < 3; i++) firm_ver[i] = 0;
                 
                 // ファームウェアのバージョンを確認
-                ushort r_maxindex;
+                ushort func_no;
                 do {
                     SendCommand(data, 0xA7, firm_ver, 3);
                     if(data.Data[1] == 0x03)
@@ -124,11 +124,11 @@ namespace LinkManager
                             return;
                         }
 
-                        for (r_maxindex = 1; r_maxindex <= model_data.dictionary.Keys.Max(); r_maxindex++)
+                        for (func_no = 1; func_no <= model_data.dictionary.Keys.Max(); func_no++)
                         {
-                            if (model_data.dictionary.Keys.Contains(r_maxindex))
+                            if (model_data.dictionary.Keys.Contains(func_no))
                             {
-                                model_data.dictionary.TryGetValue(r_maxindex, out rec);
+                                model_data.dictionary.TryGetValue(func_no, out rec);
 
                                 Utilities.SetBytes(rec.func_no, sendpara);
                                 SendCommand(data, 0xB0, sendpara, (ushort)sendpara.Length);
@@ -136,7 +136,7 @@ namespace LinkManager
                                 if (rec.func_no.Equals(Utilities.ToUShort(data.Data, 1)))
                                     SetBytesToFunc(ref rec, data.Data, data.DataLength - 4, 4);
 
-                                worker.ReportProgress((1 + r_maxindex) * 100 / (model_data.dictionary.Keys.Max() + 1));
+                                worker.ReportProgress((1 + func_no) * 100 / (model_data.dictionary.Keys.Max() + 1));
 
                                 if (worker.CancellationPending) { e.Cancel = true; return; }
                             }
