@@ -281,11 +281,11 @@ namespace LinkManager
             StreamWriter sw = new StreamWriter(path, false);
 
             // 容器種別No.
-            BaseModel.BaseParam temp;
-            model_data.dictionary.TryGetValue(M12ModelRecord.MODEL_NO, out temp);
-            BaseModel.ModelParam<byte> modeltemp = (BaseModel.ModelParam<byte>)temp;
+            BaseModel.BaseParam param;
+            model_data.dictionary.TryGetValue(M12ModelRecord.MODEL_NO, out param);
+            BaseModel.ModelParam<byte> model_no = (BaseModel.ModelParam<byte>)param;
             string data_string = "LM3 firmware Ver." + "," + Convert.ToString(firm_ver[0]) + "." + Convert.ToString(firm_ver[1]) + ",\r\n";
-            data_string += "MODEL No." + "," + Convert.ToString(modeltemp.func_param + 1) + ",\r\n";
+            data_string += "MODEL No." + "," + Convert.ToString(model_no.func_param + 1) + ",\r\n";
             sw.WriteLine(data_string);
 
             // Serial flash.P-003　参照
