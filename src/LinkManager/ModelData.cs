@@ -177,7 +177,6 @@ namespace LinkManager
             if(func.Count > 0)
             {
                 func_list.Add(func);
-                func = new List<string[]>();
             }
         }
 

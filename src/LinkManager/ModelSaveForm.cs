@@ -172,7 +172,7 @@ namespace LinkManager
             }
             catch (TimeoutException)
             {
-                e.Result = "The operation failed.\n" + "Timeout" + "\n" + "Please Retry.";
+                e.Result = "The operation failed.\nTimeout\nPlease Retry.";
                 return;
             }
             catch (IOException f)
