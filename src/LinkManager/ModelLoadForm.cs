@@ -147,12 +147,9 @@ namespace LinkManager
 		public Byte[] GetFuncParamBytes(BaseModel.BaseParam func)
 		{
 			Byte[] ret;
-			Byte[] func_no = new Byte[2];
 
-			Utilities.SetBytes(func.func_no, func_no, 0);
 			ret = new Byte[func.func_size + 2];
-			ret[0] = func_no[0];
-			ret[1] = func_no[1];
+			Utilities.SetBytes(func.func_no, ret, 0);
 			switch (func.func_type) {
 				case ParamType.BYTE:
 					BaseModel.ModelParam<byte> p01 = (BaseModel.ModelParam<byte>)func;
