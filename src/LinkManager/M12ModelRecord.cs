@@ -227,7 +227,7 @@ namespace LinkManager
         private ModelParam<sbyte> f_0192 = new ModelParam<sbyte>(192, ParamType.SBYTE, 1, 0);
         private ModelParam<byte> f_0193 = new ModelParam<byte>(193, ParamType.BYTE, 1, 0);
         private ModelParam<byte> f_0194 = new ModelParam<byte>(194, ParamType.BYTE, 1, 0);
-        private ModelParam<byte> f_0196 = new ModelParam<byte>(196, ParamType.BYTE, 1, 0);
+        private ModelParam<byte> f_0196 = new ModelParam<byte>(MODEL_NO, ParamType.BYTE, 1, 0);
         private ModelParam<short> f_0197 = new ModelParam<short>(197, ParamType.SHORT, 10, new short[5]);
         private ModelParam<short> f_0198 = new ModelParam<short>(198, ParamType.SHORT, 10, new short[5]);
         private ModelParam<byte> f_0199 = new ModelParam<byte>(199, ParamType.BYTE, 5, new byte[5]);
