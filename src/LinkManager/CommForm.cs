@@ -140,7 +140,7 @@ namespace LinkManager
         {
             if (e.Cancelled)
             {
-                MessageBox.Show("The operation was canceled.");
+                MessageBox.Show(Message.MSG_004);
                 return;
             }
             else if(e.Result != null) MessageBox.Show(e.Result.ToString());

@@ -105,7 +105,7 @@ namespace LinkManager
         {
             // Get the BackgroundWorker that raised this event.
             BackgroundWorker worker = (BackgroundWorker)sender;
-            e.Result = "The operation failed.";
+            e.Result = Message.MSG_003;
 
             FrameData response;
             ushort buffSize = FirmData.BLOCK_LENGTH;
@@ -141,7 +141,7 @@ namespace LinkManager
                         e.Cancel = true;
                         return;
                     }
-                    else if (0 != response.Data[1]) throw new CommException("Unknown Data.");
+                    else if (0 != response.Data[1]) throw new CommException(Message.MSG_005);
                     Thread.Sleep(1000);
                     if (worker.CancellationPending)
                     {
@@ -166,7 +166,7 @@ namespace LinkManager
                             SendCommand(response, 0xA4, firm_data.Records[j].Data, buffSize, true);
                             worker.ReportProgress((1 + j) * 100 / firm_data.Records.Count);
                             
-                            e.Result = "The operation was completed.";  
+                            e.Result = Message.MSG_002;  
                             ClosePort();
                             return;
                         }

@@ -47,7 +47,7 @@ namespace LinkManager
 		protected override void backgroundWorker1_DoWork( object sender, DoWorkEventArgs e )
 		{
 			BackgroundWorker bw = ( BackgroundWorker )sender;
-			e.Result = "The operation failed.";
+			e.Result = Message.MSG_003;
 			try
 			{
 				FrameData cmd_data = new FrameData();
@@ -74,7 +74,7 @@ namespace LinkManager
 						e.Cancel = true;
 						return;
 					} else if ( 0x00 != cmd_data.Data[1] ) {
-						throw new CommException( "Unknown Data." );
+						throw new CommException( Message.MSG_005 );
 					}
 					Thread.Sleep( 1000 );
 				} while ( !bw.CancellationPending );
@@ -100,7 +100,7 @@ namespace LinkManager
 					}
 				}
 				bw.ReportProgress( 100 );
-				e.Result = "The operation was completed.";
+				e.Result = Message.MSG_002;
 			}
 			catch (CommException ce)
 			{
