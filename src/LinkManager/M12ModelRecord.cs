@@ -318,10 +318,10 @@ namespace LinkManager
             ResetFunctionRegister();
         }
 
-        void AddFunction(Object func)
+        void AddFunction(BaseParam func)
         {
             this.list.Add(func);
-            this.dictionary.Add( ((BaseParam)func).func_no, (BaseParam)func);
+            this.dictionary.Add(func.func_no, func);
         }
 
         public void ResetFunctionRegister()
