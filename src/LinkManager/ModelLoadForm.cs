@@ -152,36 +152,28 @@ namespace LinkManager
 			Utilities.SetBytes(func.func_no, ret, 0);
 			switch (func.func_type) {
 				case ParamType.BYTE:
-					BaseModel.ModelParam<byte> p01 = (BaseModel.ModelParam<byte>)func;
-					p01.GetParamBytes(ret, 2);
+					((BaseModel.ModelParam<byte>)func).GetParamBytes(ret, 2);
 					break;
 				case ParamType.SBYTE:
-					BaseModel.ModelParam<sbyte> p02 = (BaseModel.ModelParam<sbyte>)func;
-					p02.GetParamBytes(ret, 2);
+					((BaseModel.ModelParam<sbyte>)func).GetParamBytes(ret, 2);
 					break;
 				case ParamType.SHORT:
-					BaseModel.ModelParam<Int16> p03 = (BaseModel.ModelParam<Int16>)func;
-					p03.GetParamBytes(ret, 2);
+					((BaseModel.ModelParam<Int16>)func).GetParamBytes(ret, 2);
 					break;
 				case ParamType.USHORT:
-					BaseModel.ModelParam<UInt16> p04 = (BaseModel.ModelParam<UInt16>)func;
-					p04.GetParamBytes(ret, 2);
+					((BaseModel.ModelParam<UInt16>)func).GetParamBytes(ret, 2);
 					break;
 				case ParamType.CHAR:
-					BaseModel.ModelParam<char> p05 = (BaseModel.ModelParam<char>)func;
-					p05.GetParamBytes(ret, 2);
+					((BaseModel.ModelParam<char>)func).GetParamBytes(ret, 2);
 					break;
 				case ParamType.LONG:
-					BaseModel.ModelParam<Int32> p06 = (BaseModel.ModelParam<Int32>)func;
-					p06.GetParamBytes(ret, 2);
+					((BaseModel.ModelParam<Int32>)func).GetParamBytes(ret, 2);
 					break;
 				case ParamType.ULONG:
-					BaseModel.ModelParam<UInt32> p07 = (BaseModel.ModelParam<UInt32>)func;
-					p07.GetParamBytes(ret, 2);
+					((BaseModel.ModelParam<UInt32>)func).GetParamBytes(ret, 2);
 					break;
 				case ParamType.EPERRDAT:
-					BaseModel.HistoryParam p08 = (BaseModel.HistoryParam)func;
-					p08.GetParamBytes(ret, 2);
+					((BaseModel.HistoryParam)func).GetParamBytes(ret, 2);
 					break;
 				default:
 					ret = null;
