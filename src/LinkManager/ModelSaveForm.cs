@@ -225,39 +225,32 @@ namespace LinkManager
             {
                 // byte
                 case ParamType.BYTE:
-                    var data1 = (BaseModel.ModelParam<byte>)func;
-                    data1.SetParam(bytes, length, offset);
+                    ((BaseModel.ModelParam<byte>)func).SetParam(bytes, length, offset);
                     break;
                 // sbyte
                 case ParamType.SBYTE:
-                    var data2 = (BaseModel.ModelParam<sbyte>)func;
-                    data2.SetParam(bytes, length, offset);
+                    ((BaseModel.ModelParam<sbyte>)func).SetParam(bytes, length, offset);
                     break;
                 // int16
                 case ParamType.SHORT:
-                    var data3 = (BaseModel.ModelParam<Int16>)func;
-                    data3.SetParam(bytes, length, offset);
+                    ((BaseModel.ModelParam<Int16>)func).SetParam(bytes, length, offset);
                     break;
                 // uint16
                 case ParamType.USHORT:
-                    var data4 = (BaseModel.ModelParam<UInt16>)func;
-                    data4.SetParam(bytes, length, offset);
+                    ((BaseModel.ModelParam<UInt16>)func).SetParam(bytes, length, offset);
                     break;
                 // int
                 case ParamType.LONG:
-                    var data5 = (BaseModel.ModelParam<Int32>)func;
-                    data5.SetParam(bytes, length, offset);
+                    ((BaseModel.ModelParam<Int32>)func).SetParam(bytes, length, offset);
                     break;
                 // uint
                 case ParamType.ULONG:
-                    var data6 = (BaseModel.ModelParam<UInt32>)func;
-                    data6.SetParam(bytes, length, offset);
+                    ((BaseModel.ModelParam<UInt32>)func).SetParam(bytes, length, offset);
                     break;
                 // History
                 case ParamType.EPERRDAT:
 
-                    BaseModel.HistoryParam historyparam = (BaseModel.HistoryParam)func;
-                    historyparam.SetParam(bytes, length, offset);
+                    ((BaseModel.HistoryParam)func).SetParam(bytes, length, offset);
 
                     break;
                 case ParamType.CHAR:
