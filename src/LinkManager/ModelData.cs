@@ -29,36 +29,28 @@ namespace LinkManager
                 switch(param.func_type)
                 {
                     case ParamType.BYTE:
-                        BaseModel.ModelParam<byte> data_a = (BaseModel.ModelParam<byte>)param;
-                        line = data_a.GetSaveLine();
+                        line = ((BaseModel.ModelParam<byte>)param).GetSaveLine();
                         break;
                     case ParamType.SBYTE:
-                        BaseModel.ModelParam<sbyte> data_b = (BaseModel.ModelParam<sbyte>)param;
-                        line = data_b.GetSaveLine();
+                        line = ((BaseModel.ModelParam<sbyte>)param).GetSaveLine();
                         break;
                     case ParamType.SHORT:
-                        BaseModel.ModelParam<Int16> data_c = (BaseModel.ModelParam<Int16>)param;
-                        line = data_c.GetSaveLine();
+                        line = ((BaseModel.ModelParam<Int16>)param).GetSaveLine();
                         break;
                     case ParamType.USHORT:
-                        BaseModel.ModelParam<UInt16> data_d = (BaseModel.ModelParam<UInt16>)param;
-                        line = data_d.GetSaveLine();
+                        line = ((BaseModel.ModelParam<UInt16>)param).GetSaveLine();
                         break;
                     case ParamType.CHAR:
-                        BaseModel.ModelParam<char> data_e = (BaseModel.ModelParam<char>)param;
-                        line = data_e.GetSaveLine();
+                        line = ((BaseModel.ModelParam<char>)param).GetSaveLine();
                         break;
                     case ParamType.LONG:
-                        BaseModel.ModelParam<Int32> data_f = (BaseModel.ModelParam<Int32>)param;
-                        line = data_f.GetSaveLine();
+                        line = ((BaseModel.ModelParam<Int32>)param).GetSaveLine();
                         break;
                     case ParamType.ULONG:
-                        BaseModel.ModelParam<UInt32> data_g = (BaseModel.ModelParam<UInt32>)param;
-                        line = data_g.GetSaveLine();
+                        line = ((BaseModel.ModelParam<UInt32>)param).GetSaveLine();
                         break;
                     case ParamType.EPERRDAT:
-                        BaseModel.HistoryParam data_h = (BaseModel.HistoryParam)param;
-                        line = data_h.GetSaveLine();
+                        line = ((BaseModel.HistoryParam)param).GetSaveLine();
                         break;
                     default:
                         line = "";
@@ -81,36 +73,28 @@ namespace LinkManager
                 switch (param.func_type)
                 {
                     case ParamType.BYTE:
-                        BaseModel.ModelParam<byte> data_a = (BaseModel.ModelParam<byte>)param;
-                        data_a.SetParam(param.func_type, item);
+                        ((BaseModel.ModelParam<byte>)param).SetParam(param.func_type, item);
                         break;
                     case ParamType.SBYTE:
-                        BaseModel.ModelParam<sbyte> data_b = (BaseModel.ModelParam<sbyte>)param;
-                        data_b.SetParam(param.func_type, item);
+                        ((BaseModel.ModelParam<sbyte>)param).SetParam(param.func_type, item);
                         break;
                     case ParamType.SHORT:
-                        BaseModel.ModelParam<Int16> data_c = (BaseModel.ModelParam<Int16>)param;
-                        data_c.SetParam(param.func_type, item);
+                        ((BaseModel.ModelParam<Int16>)param).SetParam(param.func_type, item);
                         break;
                     case ParamType.USHORT:
-                        BaseModel.ModelParam<UInt16> data_d = (BaseModel.ModelParam<UInt16>)param;
-                        data_d.SetParam(param.func_type, item);
+                        ((BaseModel.ModelParam<UInt16>)param).SetParam(param.func_type, item);
                         break;
                     case ParamType.CHAR:
-                        BaseModel.ModelParam<char> data_e = (BaseModel.ModelParam<char>)param;
-                        data_e.SetParam(param.func_type, item);
+                        ((BaseModel.ModelParam<char>)param).SetParam(param.func_type, item);
                         break;
                     case ParamType.LONG:
-                        BaseModel.ModelParam<Int32> data_f = (BaseModel.ModelParam<Int32>)param;
-                        data_f.SetParam(param.func_type, item);
+                        ((BaseModel.ModelParam<Int32>)param).SetParam(param.func_type, item);
                         break;
                     case ParamType.ULONG:
-                        BaseModel.ModelParam<UInt32> data_g = (BaseModel.ModelParam<UInt32>)param;
-                        data_g.SetParam(param.func_type, item);
+                        ((BaseModel.ModelParam<UInt32>)param).SetParam(param.func_type, item);
                         break;
                     case ParamType.EPERRDAT:
-                        BaseModel.HistoryParam data_h = (BaseModel.HistoryParam)param;
-                        data_h.SetParam(item); 
+                        ((BaseModel.HistoryParam)param).SetParam(item); 
                         break;
                     default:
                         break;
