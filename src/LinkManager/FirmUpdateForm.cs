@@ -189,7 +189,7 @@ namespace LinkManager
             }
             catch (CommException err)
             {
-                e.Result = "The operation failed.\n" + err.Message;
+                e.Result = Message.MSG_003 + "\n" + err.Message;
                 return;
             }
             catch (TimeoutException)
@@ -199,7 +199,7 @@ namespace LinkManager
             }
             catch (IOException err)
             {
-                e.Result = "The operation failed.\n" + err.Message;
+                e.Result = Message.MSG_003 + "\n" + err.Message;
                 try
                 {
                     ClosePort();
@@ -213,7 +213,7 @@ namespace LinkManager
             }
             catch (Exception err)
             {
-                e.Result = "The operation failed.\n" + err.ToString();
+                e.Result = Message.MSG_003 + "\n" + err.ToString();
                 return;
             } 
             finally

@@ -104,7 +104,7 @@ namespace LinkManager
 			}
 			catch (CommException ce)
 			{
-				e.Result = "The operation failed.\n" + ce.Message;
+				e.Result = Message.MSG_003 + "\n" + ce.Message;
 			}
 			catch (TimeoutException)
 			{
@@ -112,7 +112,7 @@ namespace LinkManager
 			}
 			catch (IOException ie)
 			{
-				e.Result = "The operation failed.\n" + ie.Message;
+				e.Result = Message.MSG_003 + "\n" + ie.Message;
 				try
 				{
 					ClosePort();
@@ -124,7 +124,7 @@ namespace LinkManager
 			}
 			catch (Exception ex)
 			{
-				e.Result = "The operation failed.\n" + ex.ToString();
+				e.Result = Message.MSG_003 + "\n" + ex.ToString();
 			}
 			finally
 			{

@@ -167,7 +167,7 @@ namespace LinkManager
             }
             catch (CommException f)
             {
-                e.Result = "The operation failed.\n" + f.Message;
+                e.Result = Message.MSG_003 + "\n" + f.Message;
                 return;
             }
             catch (TimeoutException)
@@ -177,7 +177,7 @@ namespace LinkManager
             }
             catch (IOException f)
             {
-                e.Result = "The operation failed.\n" + f.Message;
+                e.Result = Message.MSG_003 + "\n" + f.Message;
                 try
                 {
                     ClosePort();
@@ -190,7 +190,7 @@ namespace LinkManager
             }
             catch (Exception f)
             {
-                e.Result = "The operation failed.\n" + f.ToString();
+                e.Result = Message.MSG_003 + "\n" + f.ToString();
                 return;
             }
             finally
