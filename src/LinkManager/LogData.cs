@@ -153,8 +153,7 @@ namespace LinkManager
 
         public void SaveLogData(string path, bool append = false)
         {
-            StreamWriter file = new StreamWriter(path, append);
-
+            using (StreamWriter file = new StreamWriter(path, append))
             if (file != null)
             {
                 if (!append)
@@ -295,8 +294,6 @@ namespace LinkManager
                 }
 
                 file.Write(buf);
-
-                file.Close();
             }
         }
 

@@ -271,28 +271,27 @@ namespace LinkManager
             if (model_data == null) return;
             model_data.CreateSaveLines(ref data_list);
 
-            StreamWriter sw = new StreamWriter(path, false);
-
-            // 容器種別No.
-            BaseModel.BaseParam param;
-            model_data.dictionary.TryGetValue(M12ModelRecord.MODEL_NO, out param);
-            BaseModel.ModelParam<byte> model_no = (BaseModel.ModelParam<byte>)param;
-            string data_string = "LM3 firmware Ver." + "," + Convert.ToString(firm_ver[0]) + "." + Convert.ToString(firm_ver[1]) + ",\r\n";
-            data_string += "MODEL No." + "," + Convert.ToString(model_no.func_param + 1) + ",\r\n";
-            sw.WriteLine(data_string);
-
-            // Serial flash.P-003　参照
-            sw.WriteLine("Func No.,Parameter,");		// ファンクション番号,設定値
-
-            for (int index = 0; index < data_list.Count; index++)
+            using (StreamWriter sw = new StreamWriter(path, false))
             {
-                if (index == 0xC3)        // 取りあえず0xC3の機能番号のみ決められない
-                    continue;
-                else
-                    sw.WriteLine(data_list[index]);
-            }
+                // 容器種別No.
+                BaseModel.BaseParam param;
+                model_data.dictionary.TryGetValue(M12ModelRecord.MODEL_NO, out param);
+                BaseModel.ModelParam<byte> model_no = (BaseModel.ModelParam<byte>)param;
+                string data_string = "LM3 firmware Ver." + "," + Convert.ToString(firm_ver[0]) + "." + Convert.ToString(firm_ver[1]) + ",\r\n";
+                data_string += "MODEL No." + "," + Convert.ToString(model_no.func_param + 1) + ",\r\n";
+                sw.WriteLine(data_string);
 
-            sw.Close();
+                // Serial flash.P-003　参照
+                sw.WriteLine("Func No.,Parameter,");		// ファンクション番号,設定値
+
+                for (int index = 0; index < data_list.Count; index++)
+                {
+                    if (index == 0xC3)        // 取りあえず0xC3の機能番号のみ決められない
+                        continue;
+                    else
+                        sw.WriteLine(data_list[index]);
+                }
+            }
         }
 
     }
